@@ -19,9 +19,9 @@ namespace PelreTec.Manager
         /// The activity's content view must already be set, or the lookup returns null and
         /// OnPageFinished throws.
         /// </summary>
-        public ClientManager(Activity mActivity)
+        public ClientManager(Activity activity)
         {
-            activity = mActivity;
+            this.activity = activity;
 
             frameLayout = activity.FindViewById<FrameLayout>(Resource.Id.containerLoadingView);
         }
